@@ -7,8 +7,14 @@ using System.Runtime.CompilerServices;
 
 namespace BelviVio
 {
-    public class BetterAkimbo : MonoBehaviour
+    [BepInPlugin("BelviVio.BetterAkimbo", "BetterAkimbo", "1.0.0")]
+    [HarmonyPatch]
+    public class BetterAkimbo : BaseUnityPlugin
     {
+        public void Awake()
+        {
+            new Harmony("BelviVio.BetterAkimbo").PatchAll();
+        }
         [HarmonyPatch(typeof(Handgun), "UpdateInteraction")]
         [HarmonyPrefix]
         public static bool Handgun_UpdateInteraction_HitEjector(Handgun __instance, ref FVRViveHand hand)
@@ -28,6 +34,7 @@ namespace BelviVio
             return true;
         }
     }
+    [HarmonyPatch]
     public class PUNCHPATCH
     {
         /// <summary>
