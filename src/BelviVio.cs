@@ -58,6 +58,13 @@ namespace BelviVio
     }
     public class PUNCH : MonoBehaviour
     {
+        public void Awake()
+        {
+            this.colt = base.gameObject.AddComponent<SphereCollider>();
+            this.colt.isTrigger = true;
+            this.colp = base.gameObject.AddComponent<SphereCollider>();
+            this.colp.enabled = false;
+        }
         /// <summary>
         /// colp is switched off every physics step, so an enable from OnTriggerStay lasts only
         /// until the next FixedUpdate.

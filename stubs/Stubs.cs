@@ -1,5 +1,6 @@
 // Plain stand-ins for the Unity engine, the game (FistVR) and BepInEx, which are not rebuilt: only what is called.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace UnityEngine
@@ -7,13 +8,19 @@ namespace UnityEngine
     public struct Vector3 { public static Vector3 zero; }
     public struct Quaternion { public static Quaternion identity; }
     public static class Debug { public static void Log(object message) { Console.WriteLine(message); } }
-    public class Component { public GameObject gameObject; }
+    public class Object
+    {
+        static readonly List<Object> made = new List<Object>();
+        public Object() { made.Add(this); }
+        public static T FindObjectOfType<T>() where T : Object => (T)made.FindLast(o => o is T);
+    }
+    public class Component : Object { public GameObject gameObject; }
     public class Transform { public Transform parent; public Vector3 localPosition; public Quaternion localRotation; }
     public class MonoBehaviour : Component { }
     public class Collider : Component { public bool enabled = true; public bool isTrigger; }
     public class SphereCollider : Collider { }
     public class Rigidbody : Component { }
-    public class GameObject
+    public class GameObject : Object
     {
         public Transform transform = new Transform();
         public GameObject gameObject => this;

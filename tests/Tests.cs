@@ -21,6 +21,26 @@ public class Tests
     }
 
     [Fact]
+    public void FistHoldingNothingTurnsColpOnUntilNextPhysicsStep()
+    {
+        FVRViveHand hand = new GameObject().AddComponent<FVRViveHand>();
+        hand.Start();
+        BelviVio.PUNCH punch = UnityEngine.Object.FindObjectOfType<BelviVio.PUNCH>();
+        Assert.True(punch.colt.isTrigger);
+        punch.OnTriggerStay(null);
+        Assert.False(punch.colp.enabled);
+        hand.Input.FingerCurl_Pinky = 0.8f;
+        hand.CurrentInteractable = new GameObject().AddComponent<FVRPhysicalObject>();
+        punch.OnTriggerStay(null);
+        Assert.False(punch.colp.enabled);
+        hand.CurrentInteractable = null;
+        punch.OnTriggerStay(null);
+        Assert.True(punch.colp.enabled);
+        punch.FixedUpdate();
+        Assert.False(punch.colp.enabled);
+    }
+
+    [Fact]
     public void EmptyHandgunOverQuickbeltSlotLogsMagazine()
     {
         FVRViveHand hand = new GameObject().AddComponent<FVRViveHand>();
