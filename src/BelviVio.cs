@@ -71,8 +71,7 @@ namespace BelviVio
         /// </summary>
         public void FixedUpdate()
         {
-            bool enabled = this.colp.enabled;
-            if (enabled)
+            if (this.colp.enabled)
             {
                 this.colp.enabled = false;
             }
@@ -80,12 +79,10 @@ namespace BelviVio
         public void OnTriggerStay(Collider other)
         {
             // A single finger curled to 0.8 or more counts as a fist, not all five.
-            bool flag = this.hand.Input.FingerCurl_Thumb >= 0.8f || this.hand.Input.FingerCurl_Index >= 0.8f || this.hand.Input.FingerCurl_Middle >= 0.8f || this.hand.Input.FingerCurl_Ring >= 0.8f || this.hand.Input.FingerCurl_Pinky >= 0.8f;
-            if (flag)
+            if (this.hand.Input.FingerCurl_Thumb >= 0.8f || this.hand.Input.FingerCurl_Index >= 0.8f || this.hand.Input.FingerCurl_Middle >= 0.8f || this.hand.Input.FingerCurl_Ring >= 0.8f || this.hand.Input.FingerCurl_Pinky >= 0.8f)
             {
                 // colp is switched on only while the hand has no CurrentInteractable.
-                bool flag2 = this.hand.CurrentInteractable == null;
-                if (flag2)
+                if (this.hand.CurrentInteractable == null)
                 {
                     Debug.Log("PUNCH!!!!!");
                     this.colp.enabled = true;
